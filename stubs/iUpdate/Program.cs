@@ -9,8 +9,9 @@ namespace iUpdate
     {
         public static void Main()
         {
-            string commandLine = Environment.CommandLine;
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "iUpdate.log"), commandLine + Environment.NewLine);
+            // The program starts it as "Update\iUpdate.exe", which Mono resolves with MONO_IOMAP=all.
+            string folder = Path.GetDirectoryName(Environment.GetCommandLineArgs()[0].Replace('\\', Path.DirectorySeparatorChar));
+            File.AppendAllText(Path.Combine(folder, "iUpdate.log"), Environment.CommandLine + Environment.NewLine);
         }
     }
 }
