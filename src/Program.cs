@@ -8,8 +8,6 @@ namespace RENLETIA.master_Service_Configuration
         [STAThread]
         private static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form_RENLETIAmasterServiceConfiguration());
         }
     }
