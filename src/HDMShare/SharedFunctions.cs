@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Net;
 using System.Text;
 
@@ -69,7 +70,7 @@ namespace HDMShare
                         outErrorMessage = ex.Message;
                         return 1236U;
                     }
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream()))
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                     {
                         outErrorMessage = reader.ReadToEnd();
                     }
