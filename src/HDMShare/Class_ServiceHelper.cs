@@ -42,12 +42,12 @@ namespace HDMShare
         // 0, or the Windows error code of the failure; 1053 where the service doesn't answer in time.
         public uint StartService(ServiceController inService)
         {
-            return ChangeService(inService, true, ServiceControllerStatus.Running);
+            return ChangeService(inService, ServiceControllerStatus.Running);
         }
 
         public uint StopService(ServiceController inService)
         {
-            return ChangeService(inService, false, ServiceControllerStatus.Stopped);
+            return ChangeService(inService, ServiceControllerStatus.Stopped);
         }
 
         private static ServiceController GetService(string inName)
@@ -64,11 +64,11 @@ namespace HDMShare
             }
         }
 
-        private static uint ChangeService(ServiceController inService, bool inStart, ServiceControllerStatus inWanted)
+        private static uint ChangeService(ServiceController inService, ServiceControllerStatus inWanted)
         {
             try
             {
-                if (inStart)
+                if (inWanted == ServiceControllerStatus.Running)
                 {
                     inService.Start();
                 }
