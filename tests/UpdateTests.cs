@@ -27,6 +27,15 @@ namespace RENLETIA.master_Service_Configuration.Tests
             Directory.Delete(UpdateFolder, true);
         }
 
+        // Clicks Update, gives the answer to its question and returns the command line that the updater logged.
+        private static string AnswerUpdate(Form form, string answer)
+        {
+            TestUi.WhenModalOpens(box => TestUi.ClickButton(box, answer));
+            TestUi.Find<Button>(form, "button_Update").PerformClick();
+            Assert.True(TestUi.WaitFor(() => File.Exists(Log), 10));
+            return File.ReadAllText(Log);
+        }
+
         [Fact]
         public void UpdateIsEnabledOnlyWithTheUpdater()
         {
@@ -47,11 +56,8 @@ namespace RENLETIA.master_Service_Configuration.Tests
         {
             using (Form form = TestUi.OpenMainWindow())
             {
-                TestUi.WhenModalOpens(box => TestUi.ClickButton(box, "No"));
-                TestUi.Find<Button>(form, "button_Update").PerformClick();
-                Assert.True(TestUi.WaitFor(() => File.Exists(Log), 10));
+                string commandLine = AnswerUpdate(form, "No");
                 string signature = HDMShare.SharedFunctions.CryptString("ABCDEFGHIJKLMNOPQRST", "<SIGNATURE_KEY>");
-                string commandLine = File.ReadAllText(Log);
                 Assert.Contains("/S RENLETIAmaster11;RENLETIAmaster12 /L " + TestUi.LoadOptions().Language.ToUpper() + " /M", commandLine);
                 Assert.Contains("#" + signature, commandLine);
                 Assert.DoesNotContain("/START", commandLine);
@@ -64,10 +70,7 @@ namespace RENLETIA.master_Service_Configuration.Tests
         {
             using (Form form = TestUi.OpenMainWindow())
             {
-                TestUi.WhenModalOpens(box => TestUi.ClickButton(box, "Yes"));
-                TestUi.Find<Button>(form, "button_Update").PerformClick();
-                Assert.True(TestUi.WaitFor(() => File.Exists(Log), 10));
-                Assert.Contains("/START " + Application.ExecutablePath, File.ReadAllText(Log).Replace("\"", ""));
+                Assert.Contains("/START " + Application.ExecutablePath, AnswerUpdate(form, "Yes").Replace("\"", ""));
                 Assert.False(form.Visible);
             }
             using (RegistryKey appPath = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\hdmaster.exe"))
