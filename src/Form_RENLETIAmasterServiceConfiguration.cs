@@ -166,6 +166,7 @@ namespace RENLETIA.master_Service_Configuration
 			{
 				appPath.SetValue("", Application.ExecutablePath);
 			}
+			appPath.Close();
 		}
 
 		private void button_Update_Click(object sender, EventArgs e)
@@ -198,6 +199,7 @@ namespace RENLETIA.master_Service_Configuration
 				{
 					p.WaitForInputIdle();
 				}
+				p.Dispose();
 				bool flag3 = DlgResult == DialogResult.Yes;
 				if (flag3)
 				{
