@@ -99,8 +99,7 @@ namespace RENLETIA.master_Service_Configuration
 			// end of each refresh. The Start at the end is the only thing that starts polling.
 			// Load's direct call is what begins it.
 			this.timer_ServiceState.Stop();
-			bool flag = HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService == null;
-			if (flag)
+			if (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService == null)
 			{
 				this.label_StateValue_RENLETIAmasterService.Text = "Service not found";
 				this.button_StateStart_RENLETIAmasterService.Enabled = false;
@@ -114,8 +113,7 @@ namespace RENLETIA.master_Service_Configuration
 				this.button_StateStart_RENLETIAmasterService.Enabled = (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status == ServiceControllerStatus.Paused || HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status == ServiceControllerStatus.Stopped);
 				this.button_StateStop_RENLETIAmasterService.Enabled = (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status == ServiceControllerStatus.Running);
 			}
-			bool flag2 = HDMShare.Class_ServiceHelper.GetInstance().RENLETIAremoteService == null;
-			if (flag2)
+			if (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAremoteService == null)
 			{
 				this.label_StateValue_RENLETIAremoteService.Text = "Service not found";
 				this.button_StateStart_RENLETIAremoteService.Enabled = false;
@@ -127,8 +125,7 @@ namespace RENLETIA.master_Service_Configuration
                 this.button_StateStart_RENLETIAremoteService.Enabled = (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAremoteService.Status == ServiceControllerStatus.Paused || HDMShare.Class_ServiceHelper.GetInstance().RENLETIAremoteService.Status == ServiceControllerStatus.Stopped);
                 this.button_StateStop_RENLETIAremoteService.Enabled = (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAremoteService.Status == ServiceControllerStatus.Running);
             }
-            bool flag3 = HDMShare.Class_ServiceHelper.GetInstance().RENLETIAdeployGatewayService == null;
-            if (flag3)
+            if (HDMShare.Class_ServiceHelper.GetInstance().RENLETIAdeployGatewayService == null)
             {
                 this.label_StateValue_RENLETIAdeployGatewayService.Text = "Service not found";
                 this.button_StateStart_RENLETIAdeployGatewayService.Enabled = false;
@@ -153,16 +150,14 @@ namespace RENLETIA.master_Service_Configuration
 		{
 			// The key is opened writable under HKLM, so this needs rights to write there.
 			RegistryKey appPath = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\hdmaster.exe", true);
-			bool flag = appPath == null;
-			if (flag)
+			if (appPath == null)
 			{
 				appPath = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\hdmaster.exe");
 			}
 			object data = appPath.GetValue("");
 			// The default value is rewritten when missing, not a string, or not this executable's
 			// path.
-			bool flag2 = data == null || data.GetType() != typeof(string) || data.ToString() != Application.ExecutablePath;
-			if (flag2)
+			if (data == null || data.GetType() != typeof(string) || data.ToString() != Application.ExecutablePath)
 			{
 				appPath.SetValue("", Application.ExecutablePath);
 			}
@@ -174,8 +169,7 @@ namespace RENLETIA.master_Service_Configuration
 			// Cancel does nothing. No launches the updater and keeps this form open. Yes also
 			// passes /START with this executable and closes the form afterwards.
 			DialogResult DlgResult = MessageBox.Show(Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("HintClosingCentralServiceForUpdateText").Replace("\\n", Environment.NewLine), Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("HintClosingCentralServiceForUpdateCaption").Replace("\\n", Environment.NewLine), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-			bool flag = DlgResult != DialogResult.Cancel;
-			if (flag)
+			if (DlgResult != DialogResult.Cancel)
 			{
 				string CommandLine = string.Concat(new string[]
 				{
@@ -185,8 +179,7 @@ namespace RENLETIA.master_Service_Configuration
 					HDMShare.SharedFunctions.CryptString(HDMShare.SharedFunctions.GenerateSignatureString(this.mainOptions), "<SIGNATURE_KEY>"),
 					"\""
 				});
-				bool flag2 = DlgResult == DialogResult.Yes;
-				if (flag2)
+				if (DlgResult == DialogResult.Yes)
 				{
 					CommandLine = CommandLine + " /START \"" + Application.ExecutablePath + "\"";
 				}
@@ -194,14 +187,12 @@ namespace RENLETIA.master_Service_Configuration
 				Process p = Process.Start(System.IO.Path.Combine(Application.StartupPath, "Update\\iUpdate.exe"), CommandLine);
 				// WaitForInputIdle throws if the process has already exited, hence the check. The
 				// wait lets the updater come up before this form closes.
-				bool hasExited = p.HasExited;
-				if (hasExited == false)
+				if (!p.HasExited)
 				{
 					p.WaitForInputIdle();
 				}
 				p.Dispose();
-				bool flag3 = DlgResult == DialogResult.Yes;
-				if (flag3)
+				if (DlgResult == DialogResult.Yes)
 				{
 					this.Close();
 				}
@@ -215,44 +206,37 @@ namespace RENLETIA.master_Service_Configuration
 			this.label_ActivationResult.Visible = false;
 			this.label_LicenseType.Visible = false;
 			// The exact type is required, so a subclass of MaskedTextBox is ignored.
-			bool flag = sender != null && sender.GetType() == typeof(MaskedTextBox);
-			if (flag)
+			if (sender != null && sender.GetType() == typeof(MaskedTextBox))
 			{
 				MaskedTextBox thisTextbox = (MaskedTextBox)sender;
 				// A complete entry is 23 characters: 20 key characters plus three dashes. It is
 				// accepted either when typed in full (no mask dots) or when it is exactly the
 				// masked form built in Load and the first five characters match the stored
 				// 20-character key.
-				bool flag2 = thisTextbox.Text.Length == 23 && (!thisTextbox.Text.Contains("●") || (this.maskedTextBox1Lizenz != null && this.maskedTextBox1Lizenz.Length == 20 && thisTextbox.Text.Substring(0, 5) == this.maskedTextBox1Lizenz.Substring(0, 5) && thisTextbox.Text.Substring(5) == "-●●●●●-●●●●●-●●●●●"));
-				if (flag2)
+				if (thisTextbox.Text.Length == 23 && (!thisTextbox.Text.Contains("●") || (this.maskedTextBox1Lizenz != null && this.maskedTextBox1Lizenz.Length == 20 && thisTextbox.Text.Substring(0, 5) == this.maskedTextBox1Lizenz.Substring(0, 5) && thisTextbox.Text.Substring(5) == "-●●●●●-●●●●●-●●●●●")))
 				{
 					string SerialNumber = null;
-					bool flag3 = !thisTextbox.Text.Contains("●");
-					if (flag3)
+					if (!thisTextbox.Text.Contains("●"))
 					{
 						// Dropping the three dashes leaves the 20 key characters.
 						SerialNumber = thisTextbox.Text.Replace("-", "");
 					}
 					else
 					{
-						bool flag4 = thisTextbox == this.maskedTextBox_Serial;
-						if (flag4)
+						if (thisTextbox == this.maskedTextBox_Serial)
 						{
 							// The masked form stands for the stored key, and only this textbox may
 							// restore it.
 							SerialNumber = this.maskedTextBox1Lizenz.Replace("-", "");
 						}
 					}
-					bool flag5 = SerialNumber != null && SerialNumber.Length == 20;
-					if (flag5)
+					if (SerialNumber != null && SerialNumber.Length == 20)
 					{
-						HDMShare.ClassHDMComDLL._SERIAL_INFO serStrk;
-						serStrk = default(HDMShare.ClassHDMComDLL._SERIAL_INFO);
+						HDMShare.ClassHDMComDLL._SERIAL_INFO serStrk = default(HDMShare.ClassHDMComDLL._SERIAL_INFO);
 						uint KeyRunOutDay = 0U;
 						// The offline check runs first. Only a key it accepts moves on, with the
 						// online step requested.
-						bool flag6 = HDMShare.ClassHDMComDLL.HDG9CheckNewSerial(SerialNumber.ToCharArray(), ref serStrk, ref KeyRunOutDay, 1UL);
-						if (flag6)
+						if (HDMShare.ClassHDMComDLL.HDG9CheckNewSerial(SerialNumber.ToCharArray(), ref serStrk, ref KeyRunOutDay, 1UL))
 						{
 							this.SetFormularControlsDependingEnteredKey(serStrk, SerialNumber, true, null);
 						}
@@ -261,8 +245,7 @@ namespace RENLETIA.master_Service_Configuration
 				}
 				else
 				{
-					bool flag7 = thisTextbox.Text.Contains("●");
-					if (flag7)
+					if (thisTextbox.Text.Contains("●"))
 					{
 						// Any edit that breaks the masked form drops the stored key. The dots and
 						// trailing ' ', '_' and '-' are stripped, leaving the visible first five
@@ -290,27 +273,22 @@ namespace RENLETIA.master_Service_Configuration
 			byte[] SerialBytes = new byte[20];
 			// The key is copied into a fixed 20-byte buffer for the native calls.
 			AllShared.InsertStringWithFixedLength(out SerialBytes, inLicense, 20);
-			HDMShare.ClassHDMComDLL._RDT_PRODUCTACTIVATION_ANSWER ActivationQuestion;
-			ActivationQuestion = default(HDMShare.ClassHDMComDLL._RDT_PRODUCTACTIVATION_ANSWER);
+			HDMShare.ClassHDMComDLL._RDT_PRODUCTACTIVATION_ANSWER ActivationQuestion = default(HDMShare.ClassHDMComDLL._RDT_PRODUCTACTIVATION_ANSWER);
 			// Any non-zero return from the request generator counts as success.
-			bool flag = Convert.ToBoolean(HDMShare.ClassHDMComDLL.HDM9LocalGenerateActivationRequestR(SerialBytes, ref ActivationQuestion));
-			if (flag)
+			if (Convert.ToBoolean(HDMShare.ClassHDMComDLL.HDM9LocalGenerateActivationRequestR(SerialBytes, ref ActivationQuestion)))
 			{
 				string ErrorMsg = string.Empty;
 				byte[] arrFromServer;
-				bool flag2 = HDMShare.SharedFunctions.SendActivationStrkToOnlineServer(ActivationQuestion, out arrFromServer, out ErrorMsg, this.mainOptions.Proxy) == 0U;
-				if (flag2)
+				if (HDMShare.SharedFunctions.SendActivationStrkToOnlineServer(ActivationQuestion, out arrFromServer, out ErrorMsg, this.mainOptions.Proxy) == 0U)
 				{
 					// The answer array is pinned so the pointer handed to the native check stays
 					// valid. It is freed right after the call.
 					GCHandle handle = GCHandle.Alloc(arrFromServer, GCHandleType.Pinned);
 					IntPtr answerPtr = handle.AddrOfPinnedObject();
-					HDMShare.ClassHDMComDLL._SERIAL_INFO serStrk;
-					serStrk = default(HDMShare.ClassHDMComDLL._SERIAL_INFO);
+					HDMShare.ClassHDMComDLL._SERIAL_INFO serStrk = default(HDMShare.ClassHDMComDLL._SERIAL_INFO);
 					int ZustandActivation = HDMShare.ClassHDMComDLL.HDM9LocalCheckActivationAnswerR(answerPtr, arrFromServer.Length, SerialBytes, ref serStrk);
 					handle.Free();
-					bool flag3 = ZustandActivation > 0;
-					if (flag3)
+					if (ZustandActivation > 0)
 					{
 						this.label_ActivationResult.Text = Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("SoftwareActivationCompleted");
 						this.label_ActivationResult.ForeColor = Color.ForestGreen;
@@ -347,8 +325,7 @@ namespace RENLETIA.master_Service_Configuration
 		{
 			this.timer_Onlineaktivierung.Stop();
 			string SerialNumber = null;
-			bool flag = !this.maskedTextBox_Serial.Text.Contains("●");
-			if (flag)
+			if (!this.maskedTextBox_Serial.Text.Contains("●"))
 			{
 				SerialNumber = this.maskedTextBox_Serial.Text.Replace("-", "");
 			}
@@ -357,8 +334,7 @@ namespace RENLETIA.master_Service_Configuration
 				// An emptied stored key gives length 0 and skips activation.
 				SerialNumber = this.maskedTextBox1Lizenz.Replace("-", "");
 			}
-			bool flag2 = SerialNumber.Length == 20;
-			if (flag2)
+			if (SerialNumber.Length == 20)
 			{
 				this.ValidateLicenseAndSoftwareActivation(SerialNumber);
 			}
@@ -370,8 +346,7 @@ namespace RENLETIA.master_Service_Configuration
 			bool IgnoreSerial = false;
 			// Expiry is checked before product type, so an expired key always shows the run-out
 			// text.
-			bool flag = HDMShare.ClassHDMComDLL.SerialIsExpired(inSerStrk);
-			if (flag)
+			if (HDMShare.ClassHDMComDLL.SerialIsExpired(inSerStrk))
 			{
 				SerialCheckResult = 1460U;
 				this.label_LicenseType.ForeColor = Color.OrangeRed;
@@ -382,8 +357,7 @@ namespace RENLETIA.master_Service_Configuration
             {
                 // Only ProductType 0 is accepted. Other types are named for display only, end with
                 // 1004 and never go online or get saved.
-                bool flag2 = inSerStrk.ProductType != 0;
-                if (flag2)
+                if (inSerStrk.ProductType != 0)
                 {
                     SerialCheckResult = 1004U;
                     this.label_LicenseType.ForeColor = Color.OrangeRed;
@@ -403,8 +377,7 @@ namespace RENLETIA.master_Service_Configuration
                 {
                     // A key without WithMaster still goes online when it comes from the offline
                     // check, but its result stays 1004, so it is never saved.
-                    bool flag3 = !Convert.ToBoolean(inSerStrk.WithMaster);
-                    if (flag3)
+                    if (!Convert.ToBoolean(inSerStrk.WithMaster))
                     {
                         SerialCheckResult = 1004U;
                         this.label_LicenseType.ForeColor = Color.OrangeRed;
@@ -418,8 +391,7 @@ namespace RENLETIA.master_Service_Configuration
                     {
                         // Versions below 11 are rejected. The user count shown adds ClientCount
                         // and MasterOldClientCount.
-                        bool flag4 = inSerStrk.VersionNumber < 11;
-                        if (flag4)
+                        if (inSerStrk.VersionNumber < 11)
                         {
                             SerialCheckResult = 1004U;
                             this.label_LicenseType.ForeColor = Color.OrangeRed;
@@ -440,8 +412,7 @@ namespace RENLETIA.master_Service_Configuration
 			// passes the offline check is not saved on this pass. Instead the one-second timer
 			// starts online activation. That call comes back with inShouldValidateOnline false,
 			// which reaches the saving branch.
-			bool flag5 = IgnoreSerial && inShouldValidateOnline;
-			if (flag5)
+			if (IgnoreSerial && inShouldValidateOnline)
 			{
 				this.pictureBox_Loading.Visible = true;
 				this.timer_Onlineaktivierung.Start();
@@ -450,14 +421,12 @@ namespace RENLETIA.master_Service_Configuration
 			{
 				SerialCheckResult = this.SetFormularControlsDependingEnteredKey(SerialCheckResult);
 				// The key is saved only when the result is 0 and it is exactly 20 characters.
-				bool flag6 = SerialCheckResult == 0U && inSerial.Length == 20;
-				if (flag6)
+				if (SerialCheckResult == 0U && inSerial.Length == 20)
 				{
 					bool flag7 = true;
 					// The restart prompt is offered only when the key differs from the one already
 					// stored.
-					bool flag8 = inSerial == this.mainOptions.GetLicense();
-					if (flag8)
+					if (inSerial == this.mainOptions.GetLicense())
 					{
 						flag7 = false;
 					}
@@ -465,19 +434,16 @@ namespace RENLETIA.master_Service_Configuration
 					this.mainOptions.FlushOptions();
 					// Because of short-circuiting, the question is asked only if the service
 					// exists and is neither stopped nor stopping.
-					bool flag9 = flag7 && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService != null && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.Stopped && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.StopPending && MessageBox.Show(Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("RestartServiceNecessary").Replace("\\n", Environment.NewLine), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-					if (flag9)
+					if (flag7 && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService != null && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.Stopped && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.StopPending && MessageBox.Show(Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("RestartServiceNecessary").Replace("\\n", Environment.NewLine), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						// The service is started only if the stop returned 0. Any non-zero result
 						// from either step is shown as a raw number.
 						uint StopResult_EndWarningProcess = HDMShare.Class_ServiceHelper.GetInstance().StopService(HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService);
-						bool flag10 = StopResult_EndWarningProcess == 0U;
-						if (flag10)
+						if (StopResult_EndWarningProcess == 0U)
 						{
 							StopResult_EndWarningProcess = HDMShare.Class_ServiceHelper.GetInstance().StartService(HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService);
 						}
-						bool flag11 = StopResult_EndWarningProcess != 0U;
-						if (flag11)
+						if (StopResult_EndWarningProcess != 0U)
 						{
 							MessageBox.Show(StopResult_EndWarningProcess.ToString());
 						}
