@@ -339,7 +339,7 @@ namespace RENLETIA.master_Service_Configuration
 
         private HDMShare.Options mainOptions = null;
         
-        private string maskedTextBox1Lizenz = null;
+        private string storedLicense = null;
 
         private System.Windows.Forms.MaskedTextBox maskedTextBox_Serial;
 

@@ -27,11 +27,11 @@ namespace RENLETIA.master_Service_Configuration
 		{
 			if (!string.IsNullOrWhiteSpace(this.mainOptions.GetLicense()))
 			{
-				this.maskedTextBox1Lizenz = this.mainOptions.GetLicense();
+				this.storedLicense = this.mainOptions.GetLicense();
 				// Setting Text raises TextChanged, so the stored key is checked again at startup.
 				// The shown text is 23 characters to match the masked-form check. Substring throws
 				// if the stored key is shorter than five characters.
-				this.maskedTextBox_Serial.Text = this.maskedTextBox1Lizenz.Substring(0, 5) + "-●●●●●-●●●●●-●●●●●";
+				this.maskedTextBox_Serial.Text = this.storedLicense.Substring(0, 5) + "-●●●●●-●●●●●-●●●●●";
 			}
 			this.timer_ServiceState_Tick(null, EventArgs.Empty);
 		}
@@ -213,7 +213,7 @@ namespace RENLETIA.master_Service_Configuration
 				// accepted either when typed in full (no mask dots) or when it is exactly the
 				// masked form built in Load and the first five characters match the stored
 				// 20-character key.
-				if (thisTextbox.Text.Length == 23 && (!thisTextbox.Text.Contains("●") || (this.maskedTextBox1Lizenz != null && this.maskedTextBox1Lizenz.Length == 20 && thisTextbox.Text.Substring(0, 5) == this.maskedTextBox1Lizenz.Substring(0, 5) && thisTextbox.Text.Substring(5) == "-●●●●●-●●●●●-●●●●●")))
+				if (thisTextbox.Text.Length == 23 && (!thisTextbox.Text.Contains("●") || (this.storedLicense != null && this.storedLicense.Length == 20 && thisTextbox.Text.Substring(0, 5) == this.storedLicense.Substring(0, 5) && thisTextbox.Text.Substring(5) == "-●●●●●-●●●●●-●●●●●")))
 				{
 					string SerialNumber = null;
 					if (!thisTextbox.Text.Contains("●"))
@@ -227,7 +227,7 @@ namespace RENLETIA.master_Service_Configuration
 						{
 							// The masked form stands for the stored key, and only this textbox may
 							// restore it.
-							SerialNumber = this.maskedTextBox1Lizenz.Replace("-", "");
+							SerialNumber = this.storedLicense.Replace("-", "");
 						}
 					}
 					if (SerialNumber != null && SerialNumber.Length == 20)
@@ -251,7 +251,7 @@ namespace RENLETIA.master_Service_Configuration
 						// trailing ' ', '_' and '-' are stripped, leaving the visible first five
 						// characters. Setting Text runs this handler again, and that pass takes
 						// this else branch with nothing more to strip.
-						this.maskedTextBox1Lizenz = string.Empty;
+						this.storedLicense = string.Empty;
 						thisTextbox.Text = thisTextbox.Text.Replace("●", string.Empty).TrimEnd(new char[]
 						{
 							' ',
@@ -332,7 +332,7 @@ namespace RENLETIA.master_Service_Configuration
 			else
 			{
 				// An emptied stored key gives length 0 and skips activation.
-				SerialNumber = this.maskedTextBox1Lizenz.Replace("-", "");
+				SerialNumber = this.storedLicense.Replace("-", "");
 			}
 			if (SerialNumber.Length == 20)
 			{
@@ -423,29 +423,29 @@ namespace RENLETIA.master_Service_Configuration
 				// The key is saved only when the result is 0 and it is exactly 20 characters.
 				if (SerialCheckResult == 0U && inSerial.Length == 20)
 				{
-					bool flag7 = true;
+					bool isNewLicense = true;
 					// The restart prompt is offered only when the key differs from the one already
 					// stored.
 					if (inSerial == this.mainOptions.GetLicense())
 					{
-						flag7 = false;
+						isNewLicense = false;
 					}
 					this.mainOptions.AddLicense(inSerial, inActivationData);
 					this.mainOptions.FlushOptions();
 					// Because of short-circuiting, the question is asked only if the service
 					// exists and is neither stopped nor stopping.
-					if (flag7 && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService != null && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.Stopped && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.StopPending && MessageBox.Show(Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("RestartServiceNecessary").Replace("\\n", Environment.NewLine), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					if (isNewLicense && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService != null && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.Stopped && HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService.Status != ServiceControllerStatus.StopPending && MessageBox.Show(Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("RestartServiceNecessary").Replace("\\n", Environment.NewLine), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						// The service is started only if the stop returned 0. Any non-zero result
 						// from either step is shown as a raw number.
-						uint StopResult_EndWarningProcess = HDMShare.Class_ServiceHelper.GetInstance().StopService(HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService);
-						if (StopResult_EndWarningProcess == 0U)
+						uint RestartResult = HDMShare.Class_ServiceHelper.GetInstance().StopService(HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService);
+						if (RestartResult == 0U)
 						{
-							StopResult_EndWarningProcess = HDMShare.Class_ServiceHelper.GetInstance().StartService(HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService);
+							RestartResult = HDMShare.Class_ServiceHelper.GetInstance().StartService(HDMShare.Class_ServiceHelper.GetInstance().RENLETIAmasterService);
 						}
-						if (StopResult_EndWarningProcess != 0U)
+						if (RestartResult != 0U)
 						{
-							MessageBox.Show(StopResult_EndWarningProcess.ToString());
+							MessageBox.Show(RestartResult.ToString());
 						}
 					}
 				}

@@ -64,7 +64,7 @@ namespace RENLETIA.master_Service_Configuration.Tests
             {
                 MaskedTextBox serial = TestUi.Find<MaskedTextBox>(form, "maskedTextBox_Serial");
                 serial.Text = "ABCDE-●●●●●-●●●●●-●●●●";
-                Assert.Equal("", TestUi.Field(form, "maskedTextBox1Lizenz"));
+                Assert.Equal("", TestUi.Field(form, "storedLicense"));
                 Assert.Equal("ABCDE", serial.Text.Replace("-", "").Trim());
             }
         }
