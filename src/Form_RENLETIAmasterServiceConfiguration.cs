@@ -171,14 +171,8 @@ namespace RENLETIA.master_Service_Configuration
 			DialogResult DlgResult = MessageBox.Show(Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("HintClosingCentralServiceForUpdateText").Replace("\\n", Environment.NewLine), Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("HintClosingCentralServiceForUpdateCaption").Replace("\\n", Environment.NewLine), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (DlgResult != DialogResult.Cancel)
 			{
-				string CommandLine = string.Concat(new string[]
-				{
-					"/S RENLETIAmaster11;RENLETIAmaster12 /L ",
-					this.mainOptions.Language.ToUpper(),
-					" /M \"#",
-					HDMShare.SharedFunctions.CryptString(HDMShare.SharedFunctions.GenerateSignatureString(this.mainOptions), "<SIGNATURE_KEY>"),
-					"\""
-				});
+				string CommandLine = "/S RENLETIAmaster11;RENLETIAmaster12 /L " + this.mainOptions.Language.ToUpper() + " /M \"#" +
+					HDMShare.SharedFunctions.CryptString(HDMShare.SharedFunctions.GenerateSignatureString(this.mainOptions), "<SIGNATURE_KEY>") + "\"";
 				if (DlgResult == DialogResult.Yes)
 				{
 					CommandLine = CommandLine + " /START \"" + Application.ExecutablePath + "\"";
@@ -252,12 +246,7 @@ namespace RENLETIA.master_Service_Configuration
 						// characters. Setting Text runs this handler again, and that pass takes
 						// this else branch with nothing more to strip.
 						this.storedLicense = string.Empty;
-						thisTextbox.Text = thisTextbox.Text.Replace("●", string.Empty).TrimEnd(new char[]
-						{
-							' ',
-							'_',
-							'-'
-						});
+						thisTextbox.Text = thisTextbox.Text.Replace("●", string.Empty).TrimEnd(' ', '_', '-');
 					}
 				}
 				this.pictureBox_Error.Visible = false;
