@@ -373,7 +373,7 @@ namespace RENLETIA.master_Service_Configuration
                         // The release index passed to asString is VersionNumber + 11; version 11
                         // gives 22. Convert.ToByte throws OverflowException outside 0..255. '&' is
                         // doubled so the label shows it literally instead of as a mnemonic marker.
-                        this.label_LicenseType.Text = HDMShare.RENLETIAReleases.asString(Convert.ToByte(inSerStrk.VersionNumber + 20 - 9)).Replace("&", "&&") + " - " + inSerStrk.ClientCount.ToString() + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("User");
+                        this.label_LicenseType.Text = HDMShare.RENLETIAReleases.asString(Convert.ToByte(inSerStrk.VersionNumber + 11)).Replace("&", "&&") + " - " + inSerStrk.ClientCount.ToString() + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("User");
                         IgnoreSerial = true;
                     }
                     else
@@ -384,14 +384,14 @@ namespace RENLETIA.master_Service_Configuration
                         {
                             SerialCheckResult = 1004U;
                             this.label_LicenseType.ForeColor = Color.OrangeRed;
-                            this.label_LicenseType.Text = HDMShare.RENLETIAReleases.asString(Convert.ToByte(inSerStrk.VersionNumber + 20 - 9)).Replace("&", "&&") + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("LicenseWithRENLETIAmaster") + " - " + (inSerStrk.ClientCount + inSerStrk.MasterOldClientCount).ToString() + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("User");
+                            this.label_LicenseType.Text = HDMShare.RENLETIAReleases.asString(Convert.ToByte(inSerStrk.VersionNumber + 11)).Replace("&", "&&") + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("LicenseWithRENLETIAmaster") + " - " + (inSerStrk.ClientCount + inSerStrk.MasterOldClientCount).ToString() + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("User");
                             IgnoreSerial = true;
                         }
                         else
                         {
                             SerialCheckResult = 0U;
                             this.label_LicenseType.ForeColor = Color.ForestGreen;
-                            this.label_LicenseType.Text = HDMShare.RENLETIAReleases.asString(Convert.ToByte(inSerStrk.VersionNumber + 20 - 9)).Replace("&", "&&") + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("LicenseWithRENLETIAmaster") + " - " + (inSerStrk.ClientCount + inSerStrk.MasterOldClientCount).ToString() + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("User");
+                            this.label_LicenseType.Text = HDMShare.RENLETIAReleases.asString(Convert.ToByte(inSerStrk.VersionNumber + 11)).Replace("&", "&&") + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("LicenseWithRENLETIAmaster") + " - " + (inSerStrk.ClientCount + inSerStrk.MasterOldClientCount).ToString() + " " + Form_RENLETIAmasterServiceConfiguration.TranslatedResources.GetString("User");
                             IgnoreSerial = true;
                         }
                     }
